@@ -537,10 +537,6 @@ namespace MBoxToPST
             {
                 string finalPath_ = Program.SpecialFolder + "tempfiles\\";
 
-                // Numbering restarts at 0 here, overriding the 1 set by the Convert button. As a
-                // result, the first exported file gets 0 in its name.
-                totalMessagesEML = 0;
-
                 for (int i = 0; i < arrMBox.Count; i++)
                 {
                     MessageStatus1(i);
@@ -715,10 +711,10 @@ namespace MBoxToPST
                             if (testFiles >= 10)
                                 break;
 
-                            // Any line containing "From " anywhere, not only at its start, ends
-                            // the current message. The text buffered so far is handed on as one
-                            // message, and this line begins the next one.
-                            if (str.ToString().Contains("From "))
+                            // A line starting with "From ", the mbox separator, ends the current
+                            // message. The text buffered so far is handed on as one message, and
+                            // this line begins the next one.
+                            if (str.ToString().StartsWith("From "))
                             {
                                 if (SB.Length > 0)
                                 {
@@ -829,7 +825,7 @@ namespace MBoxToPST
                             if (testFiles >= 10)
                                 break;
 
-                            if (str.ToString().Contains("From "))
+                            if (str.ToString().StartsWith("From "))
                             {
                                 if (SB.Length > 0)
                                 {
@@ -904,7 +900,7 @@ namespace MBoxToPST
                                 break;
 
 
-                            if (str.ToString().Contains("From "))
+                            if (str.ToString().StartsWith("From "))
                             {
                                 if (SB.Length > 0)
                                 {
@@ -1263,6 +1259,7 @@ namespace MBoxToPST
             this.chkPST.TabIndex = 61;
             this.chkPST.Text = "Create Separate PST for  each MBox";
             this.chkPST.UseVisualStyleBackColor = true;
+            this.chkPST.Click += new System.EventHandler(this.chkPST_Click);
             // 
             // rdExistingPST
             // 

@@ -2025,6 +2025,7 @@ namespace MBoxToPST
     {
       try
       {
+        arrSelectedFolders.Clear();
         TreeNodeCollection nodes = treeView.Nodes;
         foreach (TreeNode n in nodes)
         {
