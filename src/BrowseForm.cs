@@ -69,8 +69,11 @@ namespace MBoxToPST
         {
             foreach (string file in files)
             {
-                if (!this.lstFiles.Items.Contains(file))
-                    this.lstFiles.Items.Add(file);
+                // The program splits paths at backslashes, as on Windows; under Mono,
+                // MONO_IOMAP=all maps them back to the real folders.
+                string path = file.Replace(Path.DirectorySeparatorChar, '\\');
+                if (!this.lstFiles.Items.Contains(path))
+                    this.lstFiles.Items.Add(path);
             }
         }
 
