@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Aspose.Email.Mail;
+using Aspose.Email.Outlook.Pst;
+using Xunit;
+using static MBoxToPST.Tests.Helpers;
+
+namespace MBoxToPST.Tests
+{
+    public class ExportTests
+    {
+        [Fact]
+        public void ExportToANewPstMakesAFolderPerMailboxAndTheDefaultFolders()
+        {
+            string folder = NewFolder();
+            string work = Mbox(folder, "WORK.MBOX", 3);
+            string home = Mbox(folder, "home.mbx", 2);
+            string pst = Path.Combine(folder, "all.pst");
+
+            Convert(NewConvertForm(work, home), "Single", pst);
+
+            using (PersonalStorage store = PersonalStorage.FromFile(pst))
+            {
+                Assert.Equal(new[] { "Message 1", "Message 2", "Message 3" }, Subjects(store.RootFolder.GetSubFolder("Work")));
+                Assert.Equal(new[] { "Message 1", "Message 2" }, Subjects(store.RootFolder.GetSubFolder("Home")));
+                Assert.NotNull(store.RootFolder.GetSubFolder("Sent Items"));
+            }
+        }
+
+        [Fact]
+        public void ExportIntoAnExistingPstKeepsItsMessagesAndAddsToTheMailboxFolder()
+        {
+            string folder = NewFolder();
+            string pst = Path.Combine(folder, "all.pst");
+            Convert(NewConvertForm(Mbox(folder, "work.mbox", 2)), "Single", pst);
+
+            string later = Path.Combine(folder, "later");
+            Directory.CreateDirectory(later);
+            string work = Mbox(later, "work.mbox", Message(7, "Later one", "Body"));
+            ConvertForm form = NewConvertForm(work);
+            Click(Get<RadioButton>(form, "rdExistingPST"));
+            Convert(form, "Existing", pst);
+
+            using (PersonalStorage store = PersonalStorage.FromFile(pst))
+                Assert.Equal(new[] { "Message 1", "Message 2", "Later one" }, Subjects(store.RootFolder.GetSubFolder("Work")));
+        }
+
+        [Fact]
+        public void SeparatePstsMakeOnePerMailboxAndRetryWithCopyWhenTheFileExists()
+        {
+            string folder = NewFolder();
+            string work = Mbox(folder, "work.mbox", 2);
+            string home = Mbox(folder, "home.mbox", 1);
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            File.WriteAllText(Path.Combine(output, "Work.pst"), "taken");
+
+            ConvertForm form = NewConvertForm(work, home);
+            Click(Get<CheckBox>(form, "chkPST"));
+            Assert.False(Get<RadioButton>(form, "rdExistingPST").Enabled);
+            Convert(form, "Multiple", output);
+
+            Assert.Equal("taken", File.ReadAllText(Path.Combine(output, "Work.pst")));
+            using (PersonalStorage store = PersonalStorage.FromFile(Path.Combine(output, "Work_copy.pst")))
+                Assert.Equal(new[] { "Message 1", "Message 2" }, Subjects(store.RootFolder.GetSubFolder("Work")));
+            using (PersonalStorage store = PersonalStorage.FromFile(Path.Combine(output, "Home.pst")))
+                Assert.Equal(new[] { "Message 1" }, Subjects(store.RootFolder.GetSubFolder("Home")));
+        }
+
+        [Theory]
+        [InlineData("rdEML", "eml")]
+        [InlineData("rdEMLx", "emlx")]
+        [InlineData("rdMSG", "msg")]
+        public void ExportToMessageFilesWritesOneFilePerMessageInAFolderPerMailbox(string option, string extension)
+        {
+            string folder = NewFolder();
+            string work = Mbox(folder, "work.mbox", 2);
+            string output = Path.Combine(folder, "out");
+
+            ConvertForm form = NewConvertForm(work);
+            Click(Get<RadioButton>(form, option));
+            Convert(form, "Multiple", output);
+
+            string first = Path.Combine(output, "work.mbox", "Message 1_1." + extension);
+            Assert.True(File.Exists(Path.Combine(output, "work.mbox", "Message 2_2." + extension)));
+            if (extension == "msg")
+            {
+                // An Outlook .msg file is a compound file.
+                Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(first).Take(4));
+            }
+            else
+            {
+                MailMessage message = MailMessage.Load(first, new EmlLoadOptions());
+                Assert.Equal("Message 1", message.Subject);
+                Assert.Equal("sender1@example.com", message.From.Address);
+            }
+        }
+
+        [Fact]
+        public void MessageFileNamesCutTheSubjectTo30CleanCharactersOrUseTheNumber()
+        {
+            string folder = NewFolder();
+            string work = Mbox(folder, "work.mbox",
+                Message(1, "Budget Q3/Q4 plan for the whole team", "Body"),
+                Message(2, null, "No subject here"));
+            string output = Path.Combine(folder, "out");
+
+            ConvertForm form = NewConvertForm(work);
+            Click(Get<RadioButton>(form, "rdEML"));
+            Convert(form, "Multiple", output);
+
+            Assert.Equal(new[] { "2.eml", "Budget Q3Q4 plan for the whol_1.eml" },
+                Directory.GetFiles(Path.Combine(output, "work.mbox")).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ABodyLineWithFromInsideDoesNotSplitTheMessage()
+        {
+            string folder = NewFolder();
+            string work = Mbox(folder, "work.mbox",
+                Message(1, "Forward", "Forwarded From Ann Lee\nsee below"),
+                Message(2, "Second", "Body"));
+            string pst = Path.Combine(folder, "all.pst");
+
+            Convert(NewConvertForm(work), "Single", pst);
+
+            using (PersonalStorage store = PersonalStorage.FromFile(pst))
+                Assert.Equal(new[] { "Forward", "Second" }, Subjects(store.RootFolder.GetSubFolder("Work")));
+        }
+
+        [Fact]
+        public void DemoModeConvertsTheFirstTenMessagesAndTheLicenceIsRefused()
+        {
+            Assert.ThrowsAny<Exception>(() => new Aspose.Email.License().SetLicense(new MemoryStream(new byte[] { 1 })));
+
+            string folder = NewFolder();
+            string work = Mbox(folder, "work.mbox", 12);
+            string output = Path.Combine(folder, "out");
+
+            ConvertForm form = NewConvertForm(work);
+            Click(Get<RadioButton>(form, "rdEML"));
+            Convert(form, "Multiple", output);
+
+            string[] names = Directory.GetFiles(Path.Combine(output, "work.mbox")).Select(Path.GetFileName).ToArray();
+            for (int n = 1; n <= 10; n++)
+                Assert.Contains("Message " + n + "_" + n + ".eml", names);
+            Assert.DoesNotContain(names, name => name.StartsWith("Message 12"));
+        }
+
+        [Fact]
+        public void ReturnValidFileNameDropsInvalidCharacters()
+        {
+            Assert.Equal("ab.eml", Program.returnValidFileName("a/b\0.eml"));
+            Assert.Equal(string.Empty, Program.returnValidFileName("/"));
+            Assert.Null(Program.returnValidFileName(null));
+        }
+    }
+}
