@@ -69,11 +69,8 @@ namespace MBoxToPST
         {
             foreach (string file in files)
             {
-                // The program splits paths at backslashes, as on Windows; under Mono,
-                // MONO_IOMAP=all maps them back to the real folders.
-                string path = file.Replace(Path.DirectorySeparatorChar, '\\');
-                if (!this.lstFiles.Items.Contains(path))
-                    this.lstFiles.Items.Add(path);
+                if (!this.lstFiles.Items.Contains(file))
+                    this.lstFiles.Items.Add(file);
             }
         }
 
@@ -85,8 +82,10 @@ namespace MBoxToPST
                 return;
             }
 
+            // The program splits paths at backslashes, as on Windows; under Mono, MONO_IOMAP=all
+            // maps them back to the real folders.
             foreach (string file in this.lstFiles.Items)
-                this.mainForm.GMBoxFileNames.Add(file);
+                this.mainForm.GMBoxFileNames.Add(file.Replace(Path.DirectorySeparatorChar, '\\'));
             this.mainForm.isFileLoaded = true;
             Close();
         }

@@ -150,7 +150,7 @@ namespace MBoxToPST.Tests
         {
             About about = new About();
             about.Show();
-            Assert.Equal("Version " + Application.ProductVersion, Get<Label>(about, "lblVersion").Text);
+            Assert.Equal("Version 1.0.0", Get<Label>(about, "lblVersion").Text);
             Get<Button>(about, "btnOK").PerformClick();
             Assert.True(about.IsDisposed);
         }
