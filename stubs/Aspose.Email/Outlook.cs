@@ -66,8 +66,13 @@ namespace Aspose.Email.Outlook
         public DateTime DeliveryTime => Mime.Date.LocalDateTime;
         public string TransportMessageHeaders => new HeaderCollection(Mime.Headers).ToString();
 
-        internal string SenderName => Mime.From.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name).FirstOrDefault() ?? string.Empty;
-        internal string DisplayTo => string.Join("; ", Mime.To.Mailboxes.Select(m => string.IsNullOrEmpty(m.Name) ? m.Address : m.Name));
+        internal string SenderName => Mime.From.Mailboxes.Select(ShownName).FirstOrDefault() ?? string.Empty;
+        internal string DisplayTo => string.Join("; ", Mime.To.Mailboxes.Select(ShownName));
+
+        private static string ShownName(MailboxAddress mailbox)
+        {
+            return string.IsNullOrEmpty(mailbox.Name) ? mailbox.Address : mailbox.Name;
+        }
 
         public Dictionary<string, MapiProperty> Properties
         {
