@@ -19,6 +19,7 @@ namespace MBoxToPST
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            this.lblTitle.Text = Application.ProductName;
             this.lblVersion.Text = "Version " + Application.ProductVersion;
         }
 
@@ -61,7 +62,6 @@ namespace MBoxToPST
             this.lblTitle.Location = new System.Drawing.Point(12, 15);
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.TabIndex = 0;
-            this.lblTitle.Text = "TelnoRix Convert MBOX File - Demo Version";
             // 
             // lblVersion
             // 

@@ -705,9 +705,9 @@ namespace MBoxToPST
                         try
                         {
                             // Trial limit. Once ten messages have been merged, the loop stops at
-                            // the next line it reads. The text still in SB is then flushed once
-                            // more after the loop, so up to eleven messages can be written per
-                            // mailbox.
+                            // the next line it reads. What is left in SB then is only the start of
+                            // the eleventh message, which is not flushed, so at most ten messages
+                            // are written per mailbox.
                             if (testFiles >= 10)
                                 break;
 
@@ -746,12 +746,15 @@ namespace MBoxToPST
                     }
 
                     // The last message in a file has no following "From " line, so it is flushed
-                    // here after end of file. For an empty file SB is empty, and an empty text is
-                    // still merged.
-                    arrFiles.Add(SB.ToString());
+                    // here after end of file, unless the loop stopped at the trial limit. For an
+                    // empty file SB is empty, and an empty text is still merged.
+                    if (testFiles < 10)
+                    {
+                        arrFiles.Add(SB.ToString());
 
-                    MergeIntoFolder(arrFiles[0].ToString(), finalPath_, null, true);
-                    arrFiles.Clear();
+                        MergeIntoFolder(arrFiles[0].ToString(), finalPath_, null, true);
+                        arrFiles.Clear();
+                    }
                 }
             }
             catch
@@ -855,16 +858,19 @@ namespace MBoxToPST
                         
                     }
 
-                    arrFiles.Add(SB.ToString());
-
-                    try
+                    if (testFiles < 10)
                     {
-                        MergeIntoFolder(arrFiles[0].ToString(), finalPath_, info, false);
-                        arrFiles.Clear();
+                        arrFiles.Add(SB.ToString());
 
-                        this.MessageStatus(totalCount_PST_Single);
+                        try
+                        {
+                            MergeIntoFolder(arrFiles[0].ToString(), finalPath_, info, false);
+                            arrFiles.Clear();
+
+                            this.MessageStatus(totalCount_PST_Single);
+                        }
+                        catch { }
                     }
-                    catch { }
                 }
             }
             catch
@@ -929,13 +935,16 @@ namespace MBoxToPST
                         catch { }
                     }
 
-                    arrFiles.Add(SB.ToString());
+                    if (testFiles < 10)
+                    {
+                        arrFiles.Add(SB.ToString());
                     
-                    Create_EML_EMLX_MSG_FROM_ArrayList(arrFiles[0].ToString(), finalPath_, totalMessagesEML, fileName);
-                    arrFiles.Clear();
-                    totalMessagesEML = totalMessagesEML + 1;
+                        Create_EML_EMLX_MSG_FROM_ArrayList(arrFiles[0].ToString(), finalPath_, totalMessagesEML, fileName);
+                        arrFiles.Clear();
+                        totalMessagesEML = totalMessagesEML + 1;
 
-                    this.MessageStatus(totalMessagesEML - 1);
+                        this.MessageStatus(totalMessagesEML - 1);
+                    }
                 }
             }
             catch

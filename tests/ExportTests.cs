@@ -143,10 +143,14 @@ namespace MBoxToPST.Tests
             Click(Get<RadioButton>(form, "rdEML"));
             Convert(form, "Multiple", output);
 
-            string[] names = Directory.GetFiles(Path.Combine(output, "work.mbox")).Select(Path.GetFileName).ToArray();
-            for (int n = 1; n <= 10; n++)
-                Assert.Contains("Message " + n + "_" + n + ".eml", names);
-            Assert.DoesNotContain(names, name => name.StartsWith("Message 12"));
+            string[] tenMessages = Enumerable.Range(1, 10).Select(n => "Message " + n).ToArray();
+            Assert.Equal(tenMessages.Select((subject, i) => subject + "_" + (i + 1) + ".eml").OrderBy(n => n),
+                Directory.GetFiles(Path.Combine(output, "work.mbox")).Select(Path.GetFileName).OrderBy(n => n));
+
+            string pst = Path.Combine(folder, "all.pst");
+            Convert(NewConvertForm(work), "Single", pst);
+            using (PersonalStorage store = PersonalStorage.FromFile(pst))
+                Assert.Equal(tenMessages, Subjects(store.RootFolder.GetSubFolder("Work")));
         }
 
         [Fact]
