@@ -694,7 +694,7 @@ namespace MBoxToPST
                 // must not run at the same time.
                 SB.Clear();
 
-                using (FileStream fs = File.Open(fileName, FileMode.Open))
+                using (FileStream fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 using (BufferedStream bs = new BufferedStream(fs))
                 using (StreamReader sr = new StreamReader(bs))
                 {
@@ -815,7 +815,7 @@ namespace MBoxToPST
             {
                 SB.Clear();
 
-                using (FileStream fs = File.Open(fileName, FileMode.Open))
+                using (FileStream fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 using (BufferedStream bs = new BufferedStream(fs))
                 using (StreamReader sr = new StreamReader(bs))
                 {
@@ -892,7 +892,7 @@ namespace MBoxToPST
             {
                 SB.Clear();
 
-                using (FileStream fs = File.Open(fileName, FileMode.Open))
+                using (FileStream fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 using (BufferedStream bs = new BufferedStream(fs))
                 using (StreamReader sr = new StreamReader(bs))
                 {

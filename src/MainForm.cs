@@ -2346,7 +2346,7 @@ namespace MBoxToPST
       bool IsFirstLoaded = false;
       try
       {
-        using (FileStream fileStream = File.Open(fileName, FileMode.Open))
+        using (FileStream fileStream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         using (BufferedStream bufferedStream = new BufferedStream(fileStream))
         using (StreamReader streamReader = new StreamReader(bufferedStream))
         {

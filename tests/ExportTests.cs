@@ -131,6 +131,35 @@ namespace MBoxToPST.Tests
         }
 
         [Fact]
+        public void MailboxesOpenInAnotherProgramAreStillConverted()
+        {
+            string folder = NewFolder();
+            string work = Mbox(folder, "work.mbox", 2);
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            string[] both = { "Message 1", "Message 2" };
+
+            using (new FileStream(work, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                string pst = Path.Combine(folder, "all.pst");
+                Convert(NewConvertForm(work), "Single", pst);
+                using (PersonalStorage store = PersonalStorage.FromFile(pst))
+                    Assert.Equal(both, Subjects(store.RootFolder.GetSubFolder("Work")));
+
+                ConvertForm form = NewConvertForm(work);
+                Click(Get<CheckBox>(form, "chkPST"));
+                Convert(form, "Multiple", output);
+                using (PersonalStorage store = PersonalStorage.FromFile(Path.Combine(output, "Work.pst")))
+                    Assert.Equal(both, Subjects(store.RootFolder.GetSubFolder("Work")));
+
+                form = NewConvertForm(work);
+                Click(Get<RadioButton>(form, "rdEML"));
+                Convert(form, "Multiple", output);
+                Assert.Equal(2, Directory.GetFiles(Path.Combine(output, "work.mbox")).Length);
+            }
+        }
+
+        [Fact]
         public void DemoModeConvertsTheFirstTenMessagesAndTheLicenceIsRefused()
         {
             Assert.ThrowsAny<Exception>(() => new Aspose.Email.License().SetLicense(new MemoryStream(new byte[] { 1 })));

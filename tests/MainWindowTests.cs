@@ -80,6 +80,11 @@ namespace MBoxToPST.Tests
                     Assert.Equal("sender" + n + "@example.com", grid.Rows[i].Cells["From"].Value);
                     Assert.Equal("Message " + n, grid.Rows[i].Cells["Subject"].Value);
                 }
+
+                // A mailbox that another program has open is read all the same.
+                using (new FileStream(mbox, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    Call(main, "ReadMBox");
+                Assert.Equal(3, grid.Rows.Count);
             }
         }
 
