@@ -56,6 +56,7 @@ namespace MBoxToPST
         private ArrayList arrOnly = new ArrayList();
         private string FinalOutputLocation = string.Empty;
         private int totalMessagesEML = 1;
+        private Thread t1 = null;
         private System.ComponentModel.IContainer components = null;
 
 
@@ -447,8 +448,7 @@ namespace MBoxToPST
 
                 if (Total > 0)
                 {
-                    // ProgressBar.Value throws when it exceeds Maximum, which is 100 by default.
-                    // Past that point the Invoke call rethrows the exception on the worker thread.
+                    // Maximum is the number of mailboxes, set by Convert Now.
                     progressBar1.Value = Total;
                 }
             }
@@ -595,6 +595,10 @@ namespace MBoxToPST
 
         private void btnConvertNow_Click(object sender, EventArgs e)
         {
+            // While a conversion runs, it keeps arrMBox and the readers' shared buffer to itself.
+            if (t1 != null && t1.IsAlive)
+                return;
+
             lblTotalMails.Text = string.Empty;
             lblTotalMails.Location = new Point(402, 361);
             totalCount_PST_Single = 1;
@@ -612,11 +616,21 @@ namespace MBoxToPST
                         arrMBox.Add(nodeFile.Name);
                 }
             }
+            progressBar1.Maximum = arrMBox.Count;
 
-            Thread t1 = null;
+            t1 = null;
 
-            // TypePST is set only by the Browse button. If no output was chosen, it is still empty
-            // and Convert starts nothing.
+            // TypePST is set only by the Browse button. If no output was chosen, or the options
+            // have changed since to ones that take another kind of output, it is empty and
+            // Convert starts nothing until the output is chosen again.
+            string typeNow = (rdEML.Checked || rdEMLx.Checked || rdMSG.Checked || (rdNewPST.Checked && chkPST.Checked))
+                ? "Multiple" : (rdNewPST.Checked ? "Single" : "Existing");
+            if (TypePST != typeNow)
+            {
+                TypePST = string.Empty;
+                txtOutput.Text = string.Empty;
+            }
+
             if (TypePST == "Multiple")
             {
                 if (rdEML.Checked || rdEMLx.Checked || rdMSG.Checked)

@@ -160,6 +160,52 @@ namespace MBoxToPST.Tests
         }
 
         [Fact]
+        public void ConvertClickedAgainWhileConvertingStartsNoSecondRun()
+        {
+            string folder = NewFolder();
+            string work = Mbox(folder, "work.mbox", 3);
+            string output = Path.Combine(folder, "out");
+
+            ConvertForm form = NewConvertForm(work);
+            Click(Get<RadioButton>(form, "rdEML"));
+            Set(form, "FinalOutputLocation", output);
+            Set(form, "TypePST", "Multiple");
+            // The first run waits for this thread to show its progress, so it is still running
+            // when the user unchecks the mailbox and clicks again.
+            Get<Button>(form, "btnConvertNow").PerformClick();
+            Get<TreeView>(form, "treeViewLeftMenu").Nodes[0].Checked = false;
+            Convert(form, "Multiple", output);
+
+            System.Threading.Thread.Sleep(2000); Console.Error.WriteLine("FILES: " + string.Join(",", Directory.GetFiles(Path.Combine(output, "work.mbox")).Select(Path.GetFileName)));
+            Assert.Equal(new[] { "Message 1_1.eml", "Message 2_2.eml", "Message 3_3.eml" },
+                Directory.GetFiles(Path.Combine(output, "work.mbox")).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void AnOutputChosenForAnotherFormatIsChosenAgainBeforeAnythingIsWritten()
+        {
+            string folder = NewFolder();
+            string pst = Path.Combine(folder, "all.pst");
+
+            // Browse chose a new PST file; then the user picks EML files instead.
+            ConvertForm form = NewConvertForm(Mbox(folder, "work.mbox", 1));
+            Set(form, "FinalOutputLocation", pst);
+            Set(form, "TypePST", "Single");
+            Get<TextBox>(form, "txtOutput").Text = pst;
+            Click(Get<RadioButton>(form, "rdEML"));
+            Get<Button>(form, "btnConvertNow").PerformClick();
+            for (int i = 0; i < 50; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+
+            Assert.False(File.Exists(pst));
+            Assert.Equal(string.Empty, Get<TextBox>(form, "txtOutput").Text);
+            form.Close();
+        }
+
+        [Fact]
         public void DemoModeConvertsTheFirstTenMessagesAndTheLicenceIsRefused()
         {
             Assert.ThrowsAny<Exception>(() => new Aspose.Email.License().SetLicense(new MemoryStream(new byte[] { 1 })));
