@@ -119,9 +119,9 @@ namespace MBoxToPST
 
         private void Create_Single_MBox_New_Existing()
         {
+            PersonalStorage newFile = null;
             try
             {
-                PersonalStorage newFile = null;
                 if (TypePST == "Single")
                     newFile = PersonalStorage.Create(FinalOutputLocation.Trim(), FileFormatVersion.Unicode);
                 else
@@ -172,23 +172,25 @@ namespace MBoxToPST
                     catch { }
                 }
 
-                // The storage is disposed only on success. If an exception occurs, the file handle
-                // stays open until the object is finalized.
                 newFile.Dispose();
 
                 MessageStatus(-2);
             }
             catch (Exception ex)
             {
-                // Only "file in use" errors are shown to the user. All other failures end the
-                // conversion without a message.
-                if (ex.Message.Contains("it is being used by another process"))
-                    MessageBox.Show(ex.Message);
+                // The storage is closed on failure too, and every failure is shown to the user.
+                try
+                {
+                    newFile.Dispose();
+                }
+                catch { }
+                MessageBox.Show(ex.Message);
             }
         }
 
         private void Create_New_PST_From_Each_MBox()
         {
+            PersonalStorage newFile = null;
             try
             {
                 string finalPath_ = Program.SpecialFolder + "tempfiles\\";
@@ -216,7 +218,7 @@ namespace MBoxToPST
 
                     string destFile = FinalOutputLocation + "\\" + nameOfFileMBox;
 
-                    PersonalStorage newFile = null;
+                    newFile = null;
 
                     // If the target .pst cannot be created, for example because it already exists
                     // or is open, one retry is made with "_copy" before ".pst". If both attempts
@@ -272,12 +274,18 @@ namespace MBoxToPST
 
                     newFile.Dispose();
                 }
-            }
-            catch
-            {
 
+                MessageStatus(-2);
             }
-            MessageStatus(-2);
+            catch (Exception ex)
+            {
+                try
+                {
+                    newFile.Dispose();
+                }
+                catch { }
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private string UpperFirst(string text)
