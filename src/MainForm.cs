@@ -1672,10 +1672,10 @@ namespace MBoxToPST
           {
           }
 
-          MPreview = Body;
+          MPreview = new Ganss.Xss.HtmlSanitizer().Sanitize(Body);
           lblTextBody.Navigate("about:blank");
           lblTextBody.Document.OpenNew(false);
-          lblTextBody.Document.Write(Body);
+          lblTextBody.Document.Write(MPreview);
           lblTextBody.Refresh();
 
           try
@@ -1817,7 +1817,7 @@ namespace MBoxToPST
     {
       try
       {
-        MHeader = dataGridView1.SelectedRows[0].Cells["Header"].Value.ToString();
+        MHeader = new Ganss.Xss.HtmlSanitizer().Sanitize(dataGridView1.SelectedRows[0].Cells["Header"].Value.ToString());
         lblTextBody.Navigate("about:blank");
         lblTextBody.Document.OpenNew(false);
         lblTextBody.Document.Write(MHeader);
@@ -1832,7 +1832,7 @@ namespace MBoxToPST
     {
       try
       {
-        MPreview = dataGridView1.SelectedRows[0].Cells["Body"].Value.ToString();
+        MPreview = new Ganss.Xss.HtmlSanitizer().Sanitize(dataGridView1.SelectedRows[0].Cells["Body"].Value.ToString());
         lblTextBody.Navigate("about:blank");
         lblTextBody.Document.OpenNew(false);
         lblTextBody.Document.Write(MPreview);
