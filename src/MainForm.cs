@@ -739,6 +739,8 @@ namespace MBoxToPST
                 {
                 }
 
+                BindGridRow(c, "Contacts");
+
                 MailMessageInterpretor interpreter = Aspose.Email.Outlook.MailMessageInterpretorFactory.Instance.GetIntepretor(msg.MessageClass);
                 MailMessage m = interpreter.Interpret(msg);
                 lstMail.Add(m);
@@ -790,6 +792,8 @@ namespace MBoxToPST
                 catch
                 {
                 }
+
+                BindGridRow(c, "Calendar");
               }
               else if (folderInfo.DisplayName.ToString().ToLower().Contains("tasks"))
               {
@@ -831,6 +835,8 @@ namespace MBoxToPST
                 catch
                 {
                 }
+
+                BindGridRow(c, "Tasks");
               }
               else if (folderInfo.DisplayName.ToString().ToLower().Contains("notes"))
               {
@@ -862,6 +868,8 @@ namespace MBoxToPST
                 catch
                 {
                 }
+
+                BindGridRow(c, "Notes");
               }
               else
               {
@@ -1016,6 +1024,8 @@ namespace MBoxToPST
                   c.SNo = j;
                   c.Incr = j - 1;
                 }
+
+                BindGridInboxJournal(c, "inbox", c.Incr);
               }
             }
             catch
@@ -1459,155 +1469,155 @@ namespace MBoxToPST
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[6].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["BusinessAddress"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Business Address:- " + Convert.ToString(row.Cells[6].Value));
+            sb.Append("Business Address:- " + Convert.ToString(row.Cells["BusinessAddress"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[7].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["BusinessPhoneNo"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Business Phone No:- " + Convert.ToString(row.Cells[7].Value));
+            sb.Append("Business Phone No:- " + Convert.ToString(row.Cells["BusinessPhoneNo"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[8].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomePhoneNo"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("HomePhoneNo:- " + Convert.ToString(row.Cells[8].Value));
+            sb.Append("HomePhoneNo:- " + Convert.ToString(row.Cells["HomePhoneNo"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[9].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["BusinessFaxNo"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("BusinessFaxNo:- " + Convert.ToString(row.Cells[9].Value));
+            sb.Append("BusinessFaxNo:- " + Convert.ToString(row.Cells["BusinessFaxNo"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[10].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["MobilePhoneNo"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("MobilePhoneNo:- " + Convert.ToString(row.Cells[10].Value));
+            sb.Append("MobilePhoneNo:- " + Convert.ToString(row.Cells["MobilePhoneNo"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[11].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomeAddress"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("HomeAddress:- " + Convert.ToString(row.Cells[11].Value));
+            sb.Append("HomeAddress:- " + Convert.ToString(row.Cells["HomeAddress"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[12].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["WorkAddress_City"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Work Address City:- " + Convert.ToString(row.Cells[12].Value));
+            sb.Append("Work Address City:- " + Convert.ToString(row.Cells["WorkAddress_City"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[13].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["WorkAddress_Address"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Work Address:- " + Convert.ToString(row.Cells[13].Value));
+            sb.Append("Work Address:- " + Convert.ToString(row.Cells["WorkAddress_Address"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[14].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["WorkAddress_Country"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Work Address Country:- " + Convert.ToString(row.Cells[14].Value));
+            sb.Append("Work Address Country:- " + Convert.ToString(row.Cells["WorkAddress_Country"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[15].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["WorkAddress_PostalCode"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Work Address Postal Code:- " + Convert.ToString(row.Cells[15].Value));
+            sb.Append("Work Address Postal Code:- " + Convert.ToString(row.Cells["WorkAddress_PostalCode"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[16].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["WorkAddress_StateOrProvince"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Work Address State:- " + Convert.ToString(row.Cells[16].Value));
+            sb.Append("Work Address State:- " + Convert.ToString(row.Cells["WorkAddress_StateOrProvince"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[17].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["WorkAddress_Street"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Work Address Street:- " + Convert.ToString(row.Cells[17].Value));
+            sb.Append("Work Address Street:- " + Convert.ToString(row.Cells["WorkAddress_Street"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[18].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["DepartmentName"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Department:- " + Convert.ToString(row.Cells[18].Value));
+            sb.Append("Department:- " + Convert.ToString(row.Cells["DepartmentName"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[19].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomeAddress_City"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Home Address City:- " + Convert.ToString(row.Cells[19].Value));
+            sb.Append("Home Address City:- " + Convert.ToString(row.Cells["HomeAddress_City"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[20].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomeAddress_Country"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Home Address Country:- " + Convert.ToString(row.Cells[20].Value));
+            sb.Append("Home Address Country:- " + Convert.ToString(row.Cells["HomeAddress_Country"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[21].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomeAddress_PostalCode"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Home Address Postal Code:- " + Convert.ToString(row.Cells[21].Value));
+            sb.Append("Home Address Postal Code:- " + Convert.ToString(row.Cells["HomeAddress_PostalCode"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[22].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomeAddress_StateOrProvince"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Home Address State:- " + Convert.ToString(row.Cells[22].Value));
+            sb.Append("Home Address State:- " + Convert.ToString(row.Cells["HomeAddress_StateOrProvince"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[23].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomeAddress_Street"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Home Address Street:- " + Convert.ToString(row.Cells[23].Value));
+            sb.Append("Home Address Street:- " + Convert.ToString(row.Cells["HomeAddress_Street"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
-          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[24].Value)))
+          if (!string.IsNullOrEmpty(Convert.ToString(row.Cells["HomeFax"].Value)))
           {
             sb.Append("<tr>");
             sb.Append("<td>");
-            sb.Append("Home Fax:- " + Convert.ToString(row.Cells[24].Value));
+            sb.Append("Home Fax:- " + Convert.ToString(row.Cells["HomeFax"].Value));
             sb.Append("</td>");
             sb.Append("</tr>");
           }
@@ -2303,6 +2313,35 @@ namespace MBoxToPST
             dataGridView1.Rows[rowNdx].Cells["Additional"].Value = obj.Additional;
             dataGridView1.Rows[rowNdx].Cells["DDate"].Value = obj.DDate;
           }
+        }
+      }
+      catch
+      {
+      }
+    }
+
+    /// <summary>
+    /// Adds a row for a contact, calendar, task or note: each column takes the record's property
+    /// of the same name.
+    /// </summary>
+    private void BindGridRow(object obj, string type)
+    {
+      try
+      {
+        if (dataGridView1.InvokeRequired)
+        {
+          this.Invoke(new Action<object, string>(BindGridRow), new object[] { obj, type });
+        }
+        else
+        {
+          int rowNdx = dataGridView1.Rows.Add();
+          foreach (DataGridViewColumn column in dataGridView1.Columns)
+          {
+            System.Reflection.PropertyInfo property = obj.GetType().GetProperty(column.Name);
+            if (property != null)
+              dataGridView1.Rows[rowNdx].Cells[column.Name].Value = Convert.ToString(property.GetValue(obj, null));
+          }
+          dataGridView1.Rows[rowNdx].Cells["FolderType"].Value = type;
         }
       }
       catch
