@@ -1870,13 +1870,12 @@ namespace MBoxToPST
             String value = dataGridView1.SelectedRows[0].Cells["GUID"].Value.ToString();
             Aspose.Email.Outlook.MapiMessage msg = Mypst_Copy.ExtractMessage(value);
             msg.Save(saveFileDialog1.FileName.Trim());
+            System.Windows.Forms.MessageBox.Show("Successfully saved.");
           }
           catch
           {
             System.Windows.Forms.MessageBox.Show("Issue while saving. Please try again");
           }
-
-          System.Windows.Forms.MessageBox.Show("Successfully saved.");
         }
       }
       catch
@@ -1936,7 +1935,6 @@ namespace MBoxToPST
     {
       DialogResult dr;
       dr = saveFileDialog1.ShowDialog();
-      int rowIndex = dataGridView1.SelectedRows[0].Index;
       if (dr == DialogResult.Cancel)
       {
       }
@@ -1944,6 +1942,7 @@ namespace MBoxToPST
       {
         try
         {
+          int rowIndex = dataGridView1.SelectedRows[0].Index;
           string ICSName = string.Empty;
           try
           {
