@@ -255,6 +255,7 @@ namespace MBoxToPST
           try
           {
             TH.Abort();
+            TH.Join();
             lstMail.Clear();
           }
           catch
