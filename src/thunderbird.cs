@@ -24,14 +24,13 @@ namespace MBoxToPST
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            // The dialog result is not checked. After Cancel, SelectedPath keeps its earlier
-            // value, which is empty on first use, and that value is still stored before the form
-            // closes.
-            this.folderBrowserDialog1.ShowDialog();
+            // After Cancel no folder is chosen, so the location is left empty, whatever
+            // SelectedPath still holds.
+            DialogResult result = this.folderBrowserDialog1.ShowDialog();
             txtFile.Text = folderBrowserDialog1.SelectedPath;
             // The form closes right after this line, so this static is the channel that carries
             // the choice back to the rest of the program.
-            Program.thunderbirdLocation = folderBrowserDialog1.SelectedPath;
+            Program.thunderbirdLocation = result == DialogResult.OK ? folderBrowserDialog1.SelectedPath : string.Empty;
             Close();
         }
 
