@@ -626,8 +626,6 @@ namespace MBoxToPST
             }
             progressBar1.Maximum = arrMBox.Count;
 
-            t1 = null;
-
             // TypePST is set only by the Browse button. If no output was chosen, or the options
             // have changed since to ones that take another kind of output, it is empty and
             // Convert starts nothing until the output is chosen again.
